@@ -169,6 +169,7 @@ public class rotateSteer : MonoBehaviour
 			wheelAngle = 0.0f;
             wheelAngleScaledToOne = 0f;
 			doSteeringWidgetRotation();
+            vhCont.updateSteerWheel(wheelAngleScaledToOne);
 			isReset = true;
 		}
 	}
