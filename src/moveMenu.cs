@@ -9,19 +9,19 @@ using Holoville.HOTween.Core;
 public class moveMenu : MonoBehaviour 
 {
     public float delay;
-    private float width;
+    private float targetX;
 	// Use this for initialization
 	void Start () 
     {
         // Target x is current x minus texture width, so the panel moves exactly one width to the
         // left.
-        width = gameObject.transform.localPosition.x - gameObject.GetComponent<UITexture>().width;
+        targetX = gameObject.transform.localPosition.x - gameObject.GetComponent<UITexture>().width;
         movecointainer();
 	}
 
     private void movecointainer()
     {
-        TweenParms parms = new TweenParms().Delay(delay).Prop("localPosition", new Vector3(width, gameObject.transform.localPosition.y, 0)).Ease(EaseType.EaseInBack);
+        TweenParms parms = new TweenParms().Delay(delay).Prop("localPosition", new Vector3(targetX, gameObject.transform.localPosition.y, 0)).Ease(EaseType.EaseInBack);
         HOTween.To(gameObject.transform, 0.5f, parms);
     }
 }
